@@ -1,0 +1,22 @@
+using System;
+using System.Web;
+using System.Web.Security;
+using System.Web.UI;
+using System.Web.UI.HtmlControls;
+using System.Web.UI.WebControls;
+using System.Web.UI.WebControls.WebParts;
+
+namespace BusMapProject.BUS.GUI.AdminPackage
+{
+    public partial class DefaultA : System.Web.UI.Page
+    {
+        /// <summary>
+        /// Runs on every request; the page's markup and its admin user controls come from the .aspx
+        /// file.
+        /// </summary>
+        protected void Page_Load(object sender, EventArgs e)
+        {
+
+        }
+    }
+}
