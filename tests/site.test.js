@@ -53,3 +53,39 @@ test('the map page opens at 37.4419, -122.1419, zoom 13; a click adds a marker a
     assert.strictEqual(await page.locator('.gmarker').count(), 2);
     await page.close();
 });
+
+test('lookup shows exactly the sample points inside the circle, again after a zoom out; default brings back the info window', async () => {
+    const page = await openPage(mapPage);
+    await page.click('#lookup');
+    await page.waitForFunction(() => window._BusCoorIndex === 1000);
+    // The sample points inside the circle drawn at the last click, for the page's radius times `scale`.
+    const view = scale => page.evaluate(scale => {
+        const inside = [];
+        for (let i = 0; i < _BusCoorIndex; i++)
+            if ((_BusCoorX[i] - _lat) ** 2 + (_BusCoorY[i] - _lng) ** 2 < _circleradius * scale)
+                inside.push(Number(_BusCoorX[i]) + ',' + Number(_BusCoorY[i]));
+        const markers = [...document.querySelectorAll('.gmarker')].map(m => m.dataset.lat + ',' + m.dataset.lng);
+        return { inside: inside.sort(), markers: markers.sort(), circles: document.querySelectorAll('.gpolygon').length };
+    }, scale);
+    // A click point with sample points in its circle and more in the twice as wide one of the next zoom out.
+    for (let i = 0; i < 45; i++) {
+        await clickMap(page, 100 + 100 * (i % 9), 100 + 100 * Math.floor(i / 9));
+        const [now, wider] = [await view(1), await view(4)];
+        if (now.inside.length > 0 && wider.inside.length > now.inside.length) break;
+    }
+    const atClick = await view(1);
+    assert.ok(atClick.inside.length > 0);
+    assert.deepStrictEqual(atClick.markers, atClick.inside);
+    assert.strictEqual(atClick.circles, 1);
+    await page.click('button[title="Zoom out"]');
+    const zoomedOut = await view(1);
+    assert.deepStrictEqual(zoomedOut.markers, zoomedOut.inside);
+    assert.ok(zoomedOut.markers.length > atClick.markers.length);
+    assert.strictEqual(zoomedOut.circles, 1);
+    await page.click('#default');
+    await page.waitForFunction(() => window.map && !window._BusCoorX);
+    await clickMap(page, 500, 300);
+    assert.strictEqual(await page.locator('.ginfowindow').innerText(), 'Test hiển thị!');
+    assert.strictEqual(await page.locator('.gpolygon').count(), 0);
+    await page.close();
+});

@@ -217,13 +217,13 @@ namespace BusMapProject.BUS.GUI.PCWebPackage
                             _deviation = distance / _distanceatlevel13; // Tính tỷ lệ từ giữa ra biên
                             //Khi zoom tăng tên thì distance sẽ nhỏ xuống, ng lại tăng lên khi zoom nhỏ xuống
                             drawCircle(_radius * _deviation, points, _lat, _lng, _map);
-                            showMarkerWithinCircle(_offset, _lat, _lng, _map, _circleradius);
+                            showMarkerWithinCircle(_BusCoorX,_BusCoorY,_BusCoorIndex, _lat, _lng, _map, _circleradius);
                         }
                     });
                 } //end function
 
-                window.onload = init();
-                window.onunload = GUnload();
+                window.onload = initialize;
+                window.onunload = GUnload;
             ");
             }
             #endregion
