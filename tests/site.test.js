@@ -89,3 +89,20 @@ test('lookup shows exactly the sample points inside the circle, again after a zo
     assert.strictEqual(await page.locator('.gpolygon').count(), 0);
     await page.close();
 });
+
+test('the information tab shows Mobile, Guide and Contact one at a time; Đường đi goes back to the map', async () => {
+    const page = await openPage(mapPage);
+    const visible = async (...ids) => Promise.all(ids.map(id => page.isVisible('#' + id)));
+    await page.click('#tt');
+    assert.deepStrictEqual(await visible('pnLeftMenu2', 'pn_tabmenutt_hover', 'pn_tabmenutt', 'mapDiv', 'pnLeftMenu'),
+        [true, true, false, false, false]);
+    for (const [link, title] of [['lbtnDiDong2', 'Di động'], ['lbtnHuongDan2', 'Hướng dẫn'], ['lbtnLienHe2', 'Liên hệ']]) {
+        await page.click('#' + link);
+        assert.deepStrictEqual(await page.locator('h3:visible').allInnerTexts(), [title]);
+    }
+    await page.click('#lbtnDuongDi2');
+    assert.deepStrictEqual(await visible('mapDiv', 'pnLeftMenu', 'pnFootertd', 'pn_tabmenutd_hover', 'pnLeftMenu2'),
+        [true, true, true, true, false]);
+    assert.strictEqual(await page.locator('h3:visible').count(), 0);
+    await page.close();
+});
