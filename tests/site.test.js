@@ -106,3 +106,24 @@ test('the information tab shows Mobile, Guide and Contact one at a time; Đườ
     assert.strictEqual(await page.locator('h3:visible').count(), 0);
     await page.close();
 });
+
+// Opens DefaultA.aspx, which lands on LoginUI.aspx, and signs in with the given password.
+async function signIn(password) {
+    const page = await openPage(base + '/AdminPackage/DefaultA.aspx');
+    assert.match(page.url(), /\/AdminPackage\/LoginUI\.aspx\?ReturnUrl=/);
+    await page.fill('#Login1_UserName', 'admin');
+    await page.fill('#Login1_Password', password);
+    await page.click('#Login1_LoginButton');
+    return page;
+}
+
+test('the admin page needs a sign-in: a wrong password fails, the right one reaches DefaultA.aspx', async () => {
+    const wrong = await signIn('wrong');
+    assert.match(wrong.url(), /LoginUI\.aspx/);
+    assert.match(await wrong.innerText('form'), /Your login attempt was not successful/);
+    await wrong.close();
+    const right = await signIn('busmap');
+    assert.match(right.url(), /\/AdminPackage\/DefaultA\.aspx$/);
+    assert.strictEqual(await right.title(), 'Quản trị bản đồ xe buýt');
+    await right.close();
+});

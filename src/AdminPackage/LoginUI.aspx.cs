@@ -18,5 +18,13 @@ namespace BusMapProject.BUS.GUI.AdminPackage
         {
 
         }
+        /// <summary>
+        /// Checks the name and password against the credentials in web.config.
+        /// </summary>
+        protected void Login1_Authenticate(object sender, AuthenticateEventArgs e)
+        {
+            Login login = (Login)sender;
+            e.Authenticated = FormsAuthentication.Authenticate(login.UserName, login.Password);
+        }
     }
 }
