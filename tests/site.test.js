@@ -127,3 +127,43 @@ test('the admin page needs a sign-in: a wrong password fails, the right one reac
     assert.strictEqual(await right.title(), 'Quản trị bản đồ xe buýt');
     await right.close();
 });
+
+// Signed in on DefaultA.aspx: creates two rows through <kind>create, checks <kind>viewlist, opens the
+// first row, sets its column `column` to `value` through <kind>detailed_enable, then searches for it
+// through <kind>search. The controls' grids are gv<Name>, their detail views dv<Name>.
+async function adminJob(kind, Name, param, rows, column, value, part) {
+    const page = await signIn('busmap');
+    const load = action => Promise.all([page.waitForEvent('load'), action]);
+    const text = id => page.innerText(`#${kind}${id}`);
+    for (const row of rows) {
+        for (const [i, cell] of row.entries()) await page.locator(`#${kind}create_dv${Name} input[type=text]`).nth(i).fill(cell);
+        await load(page.click(`#${kind}create_dv${Name} >> text=Insert`));
+    }
+    for (const row of rows) for (const cell of row) assert.ok((await text(`viewlist_gv${Name}`)).includes(cell));
+    await load(page.click(`#${kind}viewlist_gv${Name} a:text-is("${rows[0][0]}")`));
+    assert.match(page.url(), new RegExp(`DefaultA\\.aspx\\?${param}=\\d+$`));
+    for (const cell of rows[0]) assert.ok((await text(`detailed_dv${Name}`)).includes(cell));
+    assert.strictEqual(await page.locator(`#${kind}detailed_dv${Name} input`).count(), 0);
+    const edit = page.locator(`#${kind}detailed_enable_dv${Name} input[type=text]`);
+    assert.deepStrictEqual(await edit.evaluateAll(inputs => inputs.map(input => input.value)), rows[0]);
+    await edit.nth(column).fill(value);
+    await load(page.click(`#${kind}detailed_enable_dv${Name} >> text=Update`));
+    assert.ok((await text(`viewlist_gv${Name}`)).includes(value));
+    assert.ok((await text(`detailed_dv${Name}`)).includes(value));
+    const search = async words => {
+        await page.fill(`#${kind}search_txtSearch`, words);
+        await load(page.click(`#${kind}search_btnSearch`));
+        return page.locator(`#${kind}search_gv${Name} tr`).allInnerTexts();
+    };
+    const found = await search(part);
+    assert.strictEqual(found.length, 2);
+    assert.ok(found[1].includes(value));
+    assert.match((await search('không có ' + Date.now())).join(), /Không tìm thấy/);
+    await page.close();
+}
+
+test('bus routes: create, list, open, edit and search', async () => {
+    const tag = String(Date.now());
+    await adminJob('route', 'Route', 'RouteID', [['A' + tag, 'Bến Thành - Chợ Lớn'], ['B' + tag, 'Sài Gòn - Thủ Đức']],
+        1, 'Bến Thành - Suối Tiên ' + tag, 'Suối Tiên ' + tag);
+});

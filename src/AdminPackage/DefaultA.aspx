@@ -1,4 +1,9 @@
 <%@ Page Language="C#" AutoEventWireup="true" CodeBehind="DefaultA.aspx.cs" Inherits="BusMapProject.BUS.GUI.AdminPackage.DefaultA" %>
+<%@ Register Src="WC_BusRouteCreateUI.ascx" TagPrefix="uc" TagName="WC_BusRouteCreateUI" %>
+<%@ Register Src="WC_BusRouteViewListUI.ascx" TagPrefix="uc" TagName="WC_BusRouteViewListUI" %>
+<%@ Register Src="WC_BusRouteViewDetailUI.ascx" TagPrefix="uc" TagName="WC_BusRouteViewDetailUI" %>
+<%@ Register Src="WC_BusRouteEditUI.ascx" TagPrefix="uc" TagName="WC_BusRouteEditUI" %>
+<%@ Register Src="WC_BusRouteSearchUI.ascx" TagPrefix="uc" TagName="WC_BusRouteSearchUI" %>
 
 <!DOCTYPE html>
 <html>
@@ -9,6 +14,11 @@
 <body>
     <form id="form1" runat="server">
         <h2>Quản trị bản đồ xe buýt</h2>
+        <uc:WC_BusRouteCreateUI ID="routecreate" runat="server" />
+        <uc:WC_BusRouteViewListUI ID="routeviewlist" runat="server" />
+        <uc:WC_BusRouteViewDetailUI ID="routedetailed" runat="server" />
+        <uc:WC_BusRouteEditUI ID="routedetailed_enable" runat="server" />
+        <uc:WC_BusRouteSearchUI ID="routesearch" runat="server" />
     </form>
 </body>
 </html>

@@ -1,0 +1,1 @@
+CREATE TABLE BusRoute (id INTEGER PRIMARY KEY, number TEXT, name TEXT);
