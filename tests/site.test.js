@@ -167,3 +167,9 @@ test('bus routes: create, list, open, edit and search', async () => {
     await adminJob('route', 'Route', 'RouteID', [['A' + tag, 'Bến Thành - Chợ Lớn'], ['B' + tag, 'Sài Gòn - Thủ Đức']],
         1, 'Bến Thành - Suối Tiên ' + tag, 'Suối Tiên ' + tag);
 });
+
+test('bus stops: create, list, open, edit and search', async () => {
+    const tag = String(Date.now());
+    await adminJob('stop', 'Stop', 'StopID', [['Chợ Bến Thành ' + tag, 'Quận 1'], ['Nhà Văn hóa Thanh Niên ' + tag, 'Quận 1']],
+        1, '4 Phạm Ngọc Thạch, Quận 1, ' + tag, 'Ngọc Thạch, Quận 1, ' + tag);
+});

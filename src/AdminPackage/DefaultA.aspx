@@ -4,6 +4,11 @@
 <%@ Register Src="WC_BusRouteViewDetailUI.ascx" TagPrefix="uc" TagName="WC_BusRouteViewDetailUI" %>
 <%@ Register Src="WC_BusRouteEditUI.ascx" TagPrefix="uc" TagName="WC_BusRouteEditUI" %>
 <%@ Register Src="WC_BusRouteSearchUI.ascx" TagPrefix="uc" TagName="WC_BusRouteSearchUI" %>
+<%@ Register Src="WC_BusStopCreateUI.ascx" TagPrefix="uc" TagName="WC_BusStopCreateUI" %>
+<%@ Register Src="WC_BusStopViewListUI.ascx" TagPrefix="uc" TagName="WC_BusStopViewListUI" %>
+<%@ Register Src="WC_BusStopViewDetailUI.ascx" TagPrefix="uc" TagName="WC_BusStopViewDetailUI" %>
+<%@ Register Src="WC_BusStopEditUI.ascx" TagPrefix="uc" TagName="WC_BusStopEditUI" %>
+<%@ Register Src="WC_BusStopSearchUI.ascx" TagPrefix="uc" TagName="WC_BusStopSearchUI" %>
 
 <!DOCTYPE html>
 <html>
@@ -19,6 +24,11 @@
         <uc:WC_BusRouteViewDetailUI ID="routedetailed" runat="server" />
         <uc:WC_BusRouteEditUI ID="routedetailed_enable" runat="server" />
         <uc:WC_BusRouteSearchUI ID="routesearch" runat="server" />
+        <uc:WC_BusStopCreateUI ID="stopcreate" runat="server" />
+        <uc:WC_BusStopViewListUI ID="stopviewlist" runat="server" />
+        <uc:WC_BusStopViewDetailUI ID="stopdetailed" runat="server" />
+        <uc:WC_BusStopEditUI ID="stopdetailed_enable" runat="server" />
+        <uc:WC_BusStopSearchUI ID="stopsearch" runat="server" />
     </form>
 </body>
 </html>

@@ -1,1 +1,2 @@
 CREATE TABLE BusRoute (id INTEGER PRIMARY KEY, number TEXT, name TEXT);
+CREATE TABLE BusStop (id INTEGER PRIMARY KEY, name TEXT, address TEXT);
