@@ -68,12 +68,12 @@ test('lookup shows exactly the sample points inside the circle, again after a zo
         return { inside: inside.sort(), markers: markers.sort(), circles: document.querySelectorAll('.gpolygon').length };
     }, scale);
     // A click point with sample points in its circle and more in the twice as wide one of the next zoom out.
+    let atClick;
     for (let i = 0; i < 45; i++) {
         await clickMap(page, 100 + 100 * (i % 9), 100 + 100 * Math.floor(i / 9));
-        const [now, wider] = [await view(1), await view(4)];
-        if (now.inside.length > 0 && wider.inside.length > now.inside.length) break;
+        atClick = await view(1);
+        if (atClick.inside.length > 0 && (await view(4)).inside.length > atClick.inside.length) break;
     }
-    const atClick = await view(1);
     assert.ok(atClick.inside.length > 0);
     assert.deepStrictEqual(atClick.markers, atClick.inside);
     assert.strictEqual(atClick.circles, 1);
