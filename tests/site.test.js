@@ -10,7 +10,8 @@ const mapPage = base + '/PCWebPackage/DefaultU.aspx';
 let site, browser;
 
 before(async () => {
-    site = spawn('./start', { cwd: __dirname + '/..', env: { ...process.env, PORT: port }, stdio: ['ignore', 'pipe', 'inherit'] });
+    // Vietnamese writes a decimal comma: the server runs in that culture, as the site's users would.
+    site = spawn('./start', { cwd: __dirname + '/..', env: { ...process.env, PORT: port, LANG: 'vi_VN.UTF-8' }, stdio: ['ignore', 'pipe', 'inherit'] });
     await new Promise((resolve, reject) => {
         site.stdout.on('data', data => /Public map/.test(data) && resolve());
         site.on('exit', code => reject(new Error('start ended with ' + code)));

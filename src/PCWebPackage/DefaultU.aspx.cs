@@ -157,11 +157,10 @@ namespace BusMapProject.BUS.GUI.PCWebPackage
                 foreach (cPoint cpoint in _Point)
                 {
                     // Coordinates go out as quoted strings and JavaScript converts them to numbers
-                    // when subtracting. The double-to-string conversion follows the server
-                    // culture, so a comma decimal separator would give NaN, and a NaN point is
-                    // never inside the circle.
-                    sb.Append("_BusCoorX[" + idx + "]='" + cpoint.X + "';");
-                    sb.Append("_BusCoorY[" + idx + "]='" + cpoint.Y + "';");
+                    // when subtracting. They are written in the invariant culture, since a comma
+                    // decimal separator from the server culture would give NaN.
+                    sb.Append("_BusCoorX[" + idx + "]='" + cpoint.X.ToString(System.Globalization.CultureInfo.InvariantCulture) + "';");
+                    sb.Append("_BusCoorY[" + idx + "]='" + cpoint.Y.ToString(System.Globalization.CultureInfo.InvariantCulture) + "';");
                     idx++;
                 }
                 
